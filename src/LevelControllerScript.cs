@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class LevelControllerScript : MonoBehaviour
+{
+    public bool spinStop;
+}
